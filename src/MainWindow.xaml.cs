@@ -46,12 +46,12 @@ namespace WpfApplication1
             {
                 // The change is announced even when the value is unchanged.
                 _isVisible = value;
-                OnPropertyChagned("IsVisible");
+                OnPropertyChanged("IsVisible");
             }
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
-        public void OnPropertyChagned(string name)
+        public void OnPropertyChanged(string name)
         {
             if (PropertyChanged != null)
                 PropertyChanged(this, new PropertyChangedEventArgs(name));
